@@ -48,5 +48,6 @@ public class ScriptsTests
 		RSAParameters a = new RSAParameters { Exponent = new byte[] { 1 }, Q = new byte[] { 1 } };
 		Assert.False(a.CompareTo(new RSAParameters { Exponent = new byte[] { 2 }, Q = new byte[] { 1, 2 } }));
 		Assert.Equal("Elements are different: 0", log.ToString().Trim());
+		Assert.False(a.CompareTo(new RSAParameters { Exponent = new byte[] { 1 }, Q = new byte[] { 2 } }));
 	}
 }
